@@ -419,7 +419,7 @@ namespace UI
 
         private void Printer_DataGrid_SelectionChanged(object sender, EventArgs e)
         {
-            this.selectedPrinter = this.Printer_DataGrid.Rows[Printer_DataGrid.CurrentRow.Index].Cells["PrinterName"].Value.ToString();
+            this.selectedPrinter = ((Printer.PrinterGrid)this.Printer_DataGrid.Rows[Printer_DataGrid.CurrentRow.Index].DataBoundItem).PrinterName;
 
         }
         protected override void OnFormClosing(FormClosingEventArgs e)

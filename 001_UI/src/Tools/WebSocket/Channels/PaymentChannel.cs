@@ -94,7 +94,7 @@ namespace UI.Tools.WebSocket.Channels
                 case "55": response.description = "رمز کارت اشتباه است"; break;
                 case "56": response.description = "کارت نامعتبر است"; break;
                 case "58": response.description = " پایانه غیر مجاز است"; break;
-                case "61": response.description = " تعداد دفعات ورود رمز غلط بیش از حد مجاز است"; break;
+                case "61": response.description = "مبلغ تراکنش بیش از حد مجاز می باشد"; break;
                 case "65": response.description = " تعداد دفعات ورود رمز غلط بیش از حد مجاز است"; break;
                 case "99": response.description = "لغو درخواست"; break;
                 default: response.description = ""; break;
