@@ -31,11 +31,11 @@ namespace Tests
 
                 var notAllowed = JObject.Parse(payment.Next());
                 Assert.False((bool)notAllowed["IsSuccessfull"]);
-                Assert.Equal("NOTALLOWED", notAllowed["description"]);
+                Assert.Equal("NOTALLOWED", (string)notAllowed["description"]);
 
                 var declined = JObject.Parse(payment.Next());
                 Assert.False((bool)declined["IsSuccessfull"]);
-                Assert.Equal("تراکنش نامعتبر است", declined["description"]);
+                Assert.Equal("تراکنش نامعتبر است", (string)declined["description"]);
 
                 // The channel allows the next sale just after it has sent the answer.
                 Thread.Sleep(200);
