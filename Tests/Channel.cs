@@ -18,16 +18,16 @@ namespace Tests
     {
         private static int _port = 4100;
         private readonly WebSocketServer _server;
-        private readonly WebSocket _client;
-        private readonly BlockingCollection<string> _received = new BlockingCollection<string>();
+        private readonly string _url;
+        private WebSocket _client;
+        private BlockingCollection<string> _received;
 
         private Channel(WebSocketServer server, string path)
         {
             _server = server;
             _server.Start();
-            _client = new WebSocket($"ws://127.0.0.1:{server.Port}{path}");
-            _client.OnMessage += (sender, e) => _received.Add(e.Data);
-            _client.Connect();
+            _url = $"ws://127.0.0.1:{server.Port}{path}";
+            Reconnect();
         }
 
         public static Channel Open<T>(string path, Func<T> create) where T : WebSocketBehavior
@@ -35,6 +35,18 @@ namespace Tests
             var server = new WebSocketServer(IPAddress.Loopback, Interlocked.Increment(ref _port));
             server.AddWebSocketService(path, create);
             return new Channel(server, path);
+        }
+
+        /// <summary>
+        /// Closes the client, as a page that is closed or reloaded, and connects a new one.
+        /// </summary>
+        public void Reconnect()
+        {
+            _client?.Close();
+            var received = _received = new BlockingCollection<string>();
+            _client = new WebSocket(_url);
+            _client.OnMessage += (sender, e) => received.Add(e.Data);
+            _client.Connect();
         }
 
         public void Send(string message) => _client.Send(message);

@@ -9,15 +9,31 @@ namespace Tests
 {
     public class ScaleTests
     {
+        internal const string Port = "/dev/ttyUSB-scale";
+
         private static Channel OpenScale()
         {
-            return Channel.Open("/Scale", () => new ScaleChannel(ScaleBrandTypes.Sedor, "/dev/ttyUSB-scale"));
+            return Channel.Open("/Scale", () => new ScaleChannel(ScaleBrandTypes.Sedor, Port));
+        }
+
+        /// <summary>
+        /// Puts the scale as each test expects to find it, whatever zero an earlier test set.
+        /// </summary>
+        internal static void ZeroTheEmptyPanAndLoad1250Grams()
+        {
+            var pan = Environment.GetEnvironmentVariable("SCALE_PAN");
+            var scale = DeviceProvider.GetInstance();
+            File.WriteAllText(pan, "0");
+            scale.Communicate_ScalePos(ScaleBrandTypes.Sadr, Command.Connect, Port);
+            scale.Communicate_ScalePos(ScaleBrandTypes.Sadr, Command.SetZero, Port);
+            scale.Communicate_ScalePos(ScaleBrandTypes.Sadr, Command.Disconnect, Port);
+            File.WriteAllText(pan, "1250");
         }
 
         [Fact]
         public void GetWeightStreamsThePansLoadAndSetZeroZeroesIt()
         {
-            File.WriteAllText(Environment.GetEnvironmentVariable("SCALE_PAN"), "1250");
+            ZeroTheEmptyPanAndLoad1250Grams();
             using (var scale = OpenScale())
             {
                 Assert.Equal("True", scale.Ask("connect"));
@@ -30,6 +46,26 @@ namespace Tests
                 scale.Send("stopweight");
                 scale.Until("OK", "Thread Stopped");
                 Assert.Equal("Scale is not connected", scale.Ask("disconnect"));
+            }
+        }
+
+        [Fact]
+        public void ClosingThePageMidStreamLeavesTheScaleToTheNextPage()
+        {
+            ZeroTheEmptyPanAndLoad1250Grams();
+            using (var scale = OpenScale())
+            {
+                Assert.Equal("True", scale.Ask("connect"));
+                scale.Send("getweight");
+                scale.Until("Thread Started", "1250");
+
+                scale.Reconnect();
+                Assert.Equal("True", scale.Ask("connect"));
+                scale.Send("getweight");
+                scale.Until("Thread Started", "1250");
+
+                scale.Send("stopweight");
+                scale.Until("OK", "Thread Stopped");
             }
         }
 

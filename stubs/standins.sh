@@ -30,7 +30,6 @@ export SCALE_PAN=${SCALE_PAN:-/tmp/scale-pan}
 export POS_CARD_BALANCE=${POS_CARD_BALANCE:-1000000}
 [ -s "$SCALE_PAN" ] || echo 1250 > "$SCALE_PAN"
 devices="mono $stubs/Devices/bin/Debug/net48/Devices.exe"
-pkill -f "socat pty,link=/dev/ttyUSB-" || true
 rm -f /dev/ttyUSB-scale /dev/ttyUSB-pos
 socat pty,link=/dev/ttyUSB-scale,raw,echo=0 EXEC:"$devices scale $SCALE_PAN" &
 socat pty,link=/dev/ttyUSB-pos,raw,echo=0 EXEC:"$devices pos $POS_CARD_BALANCE" &

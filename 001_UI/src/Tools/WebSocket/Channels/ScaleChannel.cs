@@ -136,8 +136,11 @@ namespace UI.Tools.WebSocket.Channels
             }
             catch (Exception ex)
             {
-                Send("Error in getting weight");
-                _MessageThread?.Join();
+                if (State == WebSocketState.Open)
+                {
+                    Send("Error in getting weight");
+                    _MessageThread?.Join();
+                }
             }
         }
     }
