@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Microsoft.Win32;
-using UI;
 using Xunit;
 
 namespace Tests
@@ -10,13 +9,8 @@ namespace Tests
         [Fact]
         public void LoadFillsThePrinterAndPortListsAndWritesTheConfigDefaults()
         {
-            // With the Config key present, Load starts the server, whose message box waits for a click.
-            Registry.CurrentUser.DeleteSubKeyTree(@"Software\TelvaLinInteface", false);
-
-            using (var form = new MainForm())
+            using (var form = WindowTests.ShowWindow())
             {
-                form.Show();
-
                 Assert.NotEmpty(((DataGridView)form.Controls.Find("Printer_DataGrid", true)[0]).Rows);
                 Assert.NotEmpty(((ComboBox)form.Controls.Find("ScaleSerialPort_ComboBox", true)[0]).Items);
                 Assert.NotEmpty(((ComboBox)form.Controls.Find("PosSerialPort_comboBox", true)[0]).Items);

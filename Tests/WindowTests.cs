@@ -11,9 +11,9 @@ namespace Tests
 {
     public class WindowTests
     {
-        private static MainForm ShowWindow()
+        internal static MainForm ShowWindow()
         {
-            // With the Config key present, Load starts the server itself.
+            // With the Config key present, Load starts the server, whose message box waits for a click.
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\TelvaLinInteface", false);
             var form = new MainForm();
             form.Show();
