@@ -22,6 +22,15 @@ namespace Tests
         }
 
         [Fact]
+        public void ASaleThatCannotReachTheTerminalIsAnsweredAsFailed()
+        {
+            using (var payment = Channel.Open("/Payment", () => new PaymentChannel("/dev/ttyUSB-none", "19200")))
+            {
+                Assert.False((bool)JObject.Parse(payment.Ask("25000"))["IsSuccessfull"]);
+            }
+        }
+
+        [Fact]
         public void ADeclinedSaleIsExplainedAndASaleWhileOneRunsIsNotAllowed()
         {
             using (var payment = OpenPayment())

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using BussinessEntity.Constants;
 using Hardware;
 using UI.Tools.WebSocket.Channels;
@@ -11,9 +13,20 @@ namespace Tests
     {
         internal const string Port = "/dev/ttyUSB-scale";
 
+        private static ScaleChannel _channel;
+
         private static Channel OpenScale()
         {
-            return Channel.Open("/Scale", () => new ScaleChannel(ScaleBrandTypes.Sedor, Port));
+            return Channel.Open("/Scale", () => _channel = new ScaleChannel(ScaleBrandTypes.Sedor, Port));
+        }
+
+        /// <summary>
+        /// Whether the page's weight thread has ended, as it must once it has said its last word.
+        /// </summary>
+        private static bool WeightThreadEnds()
+        {
+            var thread = (Thread)typeof(ScaleChannel).GetField("_MessageThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_channel);
+            return thread.Join(5000);
         }
 
         /// <summary>
@@ -45,6 +58,7 @@ namespace Tests
 
                 scale.Send("stopweight");
                 scale.Until("OK", "Thread Stopped");
+                Assert.True(WeightThreadEnds());
                 Assert.Equal("Scale is not connected", scale.Ask("disconnect"));
             }
         }
@@ -76,6 +90,7 @@ namespace Tests
             {
                 scale.Send("getweight");
                 scale.Until("Thread Started", "Not Connected");
+                Assert.True(WeightThreadEnds());
 
                 Assert.Equal("True", scale.Ask("connect"));
                 Assert.Equal("OK", scale.Ask("disconnect"));
@@ -84,10 +99,15 @@ namespace Tests
         }
 
         [Fact]
-        public void ConnectWithoutAPortNameIsRefused()
+        public void ConnectWithoutAPortNameIsRefusedAndKeepsToItsOwnHandler()
         {
             Assert.Equal("Port Name Required",
                          DeviceProvider.GetInstance().Communicate_ScalePos(ScaleBrandTypes.Sadr, Command.Connect));
+
+            var connect = new Hardware.ScalePos.ScaleHandler(ScaleBrandTypes.Sadr, Command.Connect, Port);
+            new Hardware.ScalePos.ScaleHandler(ScaleBrandTypes.Sadr, Command.Connect);
+            Assert.Equal(true, connect.GetResult());
+            Assert.Equal("OK", DeviceProvider.GetInstance().Communicate_ScalePos(ScaleBrandTypes.Sadr, Command.Disconnect));
         }
     }
 }

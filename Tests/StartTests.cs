@@ -9,6 +9,7 @@ namespace Tests
         [Fact]
         public void LoadFillsThePrinterAndPortListsAndWritesTheConfigDefaults()
         {
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Microsoft\Internet Explorer\PageSetup", false);
             using (var form = WindowTests.ShowWindow())
             {
                 Assert.NotEmpty(((DataGridView)form.Controls.Find("Printer_DataGrid", true)[0]).Rows);
@@ -24,6 +25,11 @@ namespace Tests
                 Assert.Equal("19200", config.GetValue("PosBaudRate"));
                 Assert.Equal("COM1", config.GetValue("ScalePort"));
                 Assert.Equal("صدر", config.GetValue("ScaleType"));
+            }
+            using (var pageSetup = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Internet Explorer\PageSetup"))
+            {
+                Assert.Equal("", pageSetup.GetValue("footer"));
+                Assert.Equal("", pageSetup.GetValue("header"));
             }
         }
     }

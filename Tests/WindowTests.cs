@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using BussinessEntity.Constants;
 using Hardware;
@@ -81,6 +83,36 @@ namespace Tests
                 Click(form, "WebSocketStarter_Button");
                 Assert.Equal("راه اندازی", Find<Button>(form, "WebSocketStarter_Button").Text);
                 Assert.False(Connects("ws://127.0.0.1:4099/Scale"));
+
+                Find<TextBox>(form, "WebSocketPort_Text").Text = "4098";
+                Click(form, "WebSocketStarter_Button");
+                Assert.True(Connects("ws://127.0.0.1:4098/Scale"));
+                Click(form, "WebSocketStarter_Button");
+            }
+        }
+
+        [Fact]
+        public void ServerButtonLeavesTheServerOffForABadPortOrMarginOrAPortInUse()
+        {
+            var inUse = new TcpListener(IPAddress.Loopback, 4097);
+            inUse.Start();
+            try
+            {
+                using (var form = ShowWindow())
+                {
+                    Find<DataGridView>(form, "Printer_DataGrid").Rows[0].Selected = true;
+                    foreach (var (port, margin) in new[] { ("abc", "0"), ("4096", ""), ("4097", "0") })
+                    {
+                        Find<TextBox>(form, "WebSocketPort_Text").Text = port;
+                        Find<TextBox>(form, "printer_MarginRight").Text = margin;
+                        Click(form, "WebSocketStarter_Button");
+                        Assert.Equal("راه اندازی", Find<Button>(form, "WebSocketStarter_Button").Text);
+                    }
+                }
+            }
+            finally
+            {
+                inUse.Stop();
             }
         }
 

@@ -114,14 +114,16 @@ namespace UI
 
             }
 
+            myAppRegKey.Close();
             hklm.Close();
 
 
             string registryPath = @"Software\Microsoft\Internet Explorer\PageSetup";
             bool isWritable = true;
-            RegistryKey pageSetupRegistryKey = Registry.CurrentUser.OpenSubKey(registryPath, isWritable);
+            RegistryKey pageSetupRegistryKey = Registry.CurrentUser.CreateSubKey(registryPath, isWritable);
             var marginRightvalue = pageSetupRegistryKey.GetValue("margin_right");
             var marginLeftvalue = pageSetupRegistryKey.GetValue("margin_left");
+            pageSetupRegistryKey.Close();
 
             if (marginRightvalue != null)
             {
@@ -172,7 +174,10 @@ namespace UI
                 PosSerialPort_comboBox.Items.Add(item);
             }
 
-            PosSerialPort_comboBox.SelectedIndex = 0;
+            if (posPorts.Length > 0)
+            {
+                PosSerialPort_comboBox.SelectedIndex = 0;
+            }
 
 
         }
@@ -188,7 +193,7 @@ namespace UI
             string HeaderKeyName = "header";
             object headerValue = "";
 
-            RegistryKey pageSetupRegistryKey = Registry.CurrentUser.OpenSubKey(registryPath, isWritable);
+            RegistryKey pageSetupRegistryKey = Registry.CurrentUser.CreateSubKey(registryPath, isWritable);
             pageSetupRegistryKey.SetValue(footerKeyName, footerValue);
             pageSetupRegistryKey.SetValue(HeaderKeyName, headerValue);
             pageSetupRegistryKey.Close();
@@ -200,7 +205,7 @@ namespace UI
             string registryPath = @"Software\Microsoft\Internet Explorer\PageSetup";
             bool isWritable = true;
 
-            RegistryKey pageSetupRegistryKey = Registry.CurrentUser.OpenSubKey(registryPath, isWritable);
+            RegistryKey pageSetupRegistryKey = Registry.CurrentUser.CreateSubKey(registryPath, isWritable);
 
             pageSetupRegistryKey.SetValue("margin_left", marginLeft);
             pageSetupRegistryKey.SetValue("margin_right", marginRight);
@@ -221,7 +226,9 @@ namespace UI
                 myAppRegKey.SetValue("PosBaudRate", this.PosBaudrate_ComboBox.Text);
                 myAppRegKey.SetValue("ScalePort", this.ScaleSerialPort_ComboBox.Text);
                 myAppRegKey.SetValue("ScaleType", this.ScaleType_ComboBox.Text);
+                myAppRegKey.Close();
             }
+            hklm.Close();
 
         }
 
@@ -234,7 +241,10 @@ namespace UI
                 this.ScaleSerialPort_ComboBox.Items.Add(item);
             }
 
-            this.ScaleSerialPort_ComboBox.SelectedIndex = 0;
+            if (serialPorts.Length > 0)
+            {
+                this.ScaleSerialPort_ComboBox.SelectedIndex = 0;
+            }
         }
 
         private void LoadScaleSetting()
@@ -294,8 +304,11 @@ namespace UI
                     return;
                 }
 
-                double marginRight = Convert.ToDouble(this.printer_MarginRight.Text);
-                double marginLeft = Convert.ToDouble(this.printer_MarginLeft.Text);
+                if (!double.TryParse(this.printer_MarginRight.Text, out double marginRight) || !double.TryParse(this.printer_MarginLeft.Text, out double marginLeft))
+                {
+                    MessageBox.Show("فاصله پرینتر نامعتبر است");
+                    return;
+                }
 
                 this.UpdateRegistery(marginRight, marginLeft);
                 BussinessEntity.Constants.ScaleBrandTypes selectedScaleBrand = BussinessEntity.Constants.ScaleBrandTypes.Sedor;
@@ -346,7 +359,7 @@ namespace UI
 
         private bool Validate()
         {
-            if (Convert.ToInt32(this.WebSocketPort_Text.Text) <= 65535 && Convert.ToInt32(this.WebSocketPort_Text.Text) >= 1)
+            if (int.TryParse(this.WebSocketPort_Text.Text, out int port) && port <= 65535 && port >= 1)
             {
                 return true;
             }
@@ -412,7 +425,7 @@ namespace UI
         }
         private void PrintTest_Button_Click(object sender, System.EventArgs e)
         {
-            var fileName = System.IO.Directory.GetCurrentDirectory() + "\\index.html";
+            var fileName = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + "\\index.html";
 
             Printer.PrintDoc(fileName, this.selectedPrinter);
         }

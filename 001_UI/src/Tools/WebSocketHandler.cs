@@ -27,7 +27,7 @@ namespace UI.Tools
 
         public static WebSocketHandler GetInstance(int port, string scalePortName, ScaleBrandTypes scaleBrand, string printerName, string posPort, string posBaudrate)
         {
-            if (_instance == null)
+            if (_instance == null || !_instance.IsListenning)
             {
                 _instance = new WebSocketHandler();
                 _instance._port = port;
@@ -69,8 +69,9 @@ namespace UI.Tools
                 MessageBox.Show($"راه اندازی شد ws://localhost:{_port} وب سوکت بر روی ");
                 return true;
             }
-            catch (SocketException ex)
+            catch (System.InvalidOperationException e) when (e.InnerException is SocketException ex)
             {
+                IsListenning = false;
                 if (ex.ErrorCode == 10048)
                 {
                     MessageBox.Show(".پورت مورد نظر اشغال میباشد", "خطا", MessageBoxButtons.OK,

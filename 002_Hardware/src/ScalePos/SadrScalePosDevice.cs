@@ -120,6 +120,7 @@ namespace Hardware.ScalePos
             {
                 if (isConnected)
                 {
+                    result = "";
                     PosScale.SendKey(KeyType.Zero);
                     // Gives the scale 200 ms to confirm; if SendCommandConfirm has not fired yet,
                     // result is empty or null.
@@ -137,7 +138,8 @@ namespace Hardware.ScalePos
             }
             finally
             {
-                // Cleared after each attempt so a later call cannot return a stale "OK".
+                // Cleared before and after each attempt, so a late confirmation of an earlier
+                // attempt is not returned as this one's "OK".
                 result = "";
             }
 

@@ -14,11 +14,7 @@ namespace Hardware.ScalePos
         /// </summary>
         private static SadrScalePosDevice _SadScalePos;
 
-        /// <summary>
-        /// Static field written by each constructor, so a concurrent handler can overwrite
-        /// another's data before it is read.
-        /// </summary>
-        private static object _ExtraData;
+        private object _ExtraData;
 
         public ScaleHandler(BussinessEntity.Constants.ScaleBrandTypes type, BussinessEntity.Constants.Command command, object data = null)
         {

@@ -62,6 +62,7 @@ namespace UI.Tools.WebSocket.Channels
             }
             catch (Exception ex)
             {
+                Send(JsonConvert.SerializeObject(new Response() { description = ex.Message }));
             }
         }
 

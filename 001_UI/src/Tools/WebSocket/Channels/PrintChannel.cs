@@ -77,10 +77,6 @@ namespace UI.Tools.WebSocket.Channels
             {
                 Send("error");
             }
-            finally
-            {
-                printer.Join();
-            }
 
         }
     }

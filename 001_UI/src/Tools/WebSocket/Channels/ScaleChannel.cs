@@ -120,7 +120,7 @@ namespace UI.Tools.WebSocket.Channels
                     {
                         Send("Not Connected");
                         _IsThreadStarted = false;
-                        _MessageThread.Join();
+                        return;
                     }
                     else
                     {
@@ -132,14 +132,12 @@ namespace UI.Tools.WebSocket.Channels
 
                 _IsThreadStarted = false;
                 Send("Thread Stopped");
-                _MessageThread?.Join();
             }
             catch (Exception ex)
             {
                 if (State == WebSocketState.Open)
                 {
                     Send("Error in getting weight");
-                    _MessageThread?.Join();
                 }
             }
         }
