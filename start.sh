@@ -4,5 +4,5 @@ set -e
 cd "$(dirname "$0")"
 dotnet build UI.slnx -nologo -v q
 source stubs/standins.sh
-cd 001_UI/src/bin/Debug/net48
+cd UI/bin/Debug/net48
 mono UI.exe
