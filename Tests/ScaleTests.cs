@@ -17,7 +17,7 @@ namespace Tests
 
         private static Channel OpenScale()
         {
-            return Channel.Open("/Scale", () => _channel = new ScaleChannel(ScaleBrandTypes.Sedor, Port));
+            return Channel.Open("/Scale", () => _channel = new ScaleChannel(ScaleBrandTypes.Sadr, Port));
         }
 
         /// <summary>

@@ -311,7 +311,7 @@ namespace UI
                 }
 
                 this.UpdateRegistery(marginRight, marginLeft);
-                BussinessEntity.Constants.ScaleBrandTypes selectedScaleBrand = BussinessEntity.Constants.ScaleBrandTypes.Sedor;
+                BussinessEntity.Constants.ScaleBrandTypes selectedScaleBrand = BussinessEntity.Constants.ScaleBrandTypes.Sadr;
             
 
                 switch (this.ScaleType_ComboBox.Text)
@@ -320,7 +320,7 @@ namespace UI
                         selectedScaleBrand = BussinessEntity.Constants.ScaleBrandTypes.Mahak;
                         break;
                     case "صدر":
-                        selectedScaleBrand = BussinessEntity.Constants.ScaleBrandTypes.Sedor;
+                        selectedScaleBrand = BussinessEntity.Constants.ScaleBrandTypes.Sadr;
                         break;
                     default:
                         break;
@@ -379,7 +379,7 @@ namespace UI
             }
             else
             {
-                selectedScaleBrand = BussinessEntity.Constants.ScaleBrandTypes.Sedor;
+                selectedScaleBrand = BussinessEntity.Constants.ScaleBrandTypes.Sadr;
 
             }
 
@@ -397,7 +397,7 @@ namespace UI
             }
             else
             {
-                selectedScaleBrand = BussinessEntity.Constants.ScaleBrandTypes.Sedor;
+                selectedScaleBrand = BussinessEntity.Constants.ScaleBrandTypes.Sadr;
 
             }
 
@@ -415,7 +415,7 @@ namespace UI
             }
             else
             {
-                selectedScaleBrand = BussinessEntity.Constants.ScaleBrandTypes.Sedor;
+                selectedScaleBrand = BussinessEntity.Constants.ScaleBrandTypes.Sadr;
 
             }
 

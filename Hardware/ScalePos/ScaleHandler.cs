@@ -24,19 +24,19 @@ namespace Hardware.ScalePos
         }
 
         /// <summary>
-        /// Returns null for any brand other than SadrScalePos or an unhandled command, so callers
+        /// Returns null for any brand other than Sadr or an unhandled command, so callers
         /// must handle null.
         /// </summary>
         public object GetResult()
         {
-            if (_type == ScaleBrandTypes.SadrScalePos)
+            if (_type == ScaleBrandTypes.Sadr)
             {
                 _SadScalePos = SadrScalePosDevice.GetInstance();
                 switch (_command)
                 {
                     case Command.GetWeight:
                         return SadrGetWeight();
-                    case Command.ConnectDevice:
+                    case Command.Connect:
 
                         if (_ExtraData == null)
                         {
@@ -46,10 +46,10 @@ namespace Hardware.ScalePos
                         }
 
                         return SadrConnectScale(_ExtraData.ToString());
-                    case Command.DisConnectDevice:
+                    case Command.Disconnect:
                         return SadrDisconnectScale();
 
-                    case Command.SetZeroScale:
+                    case Command.SetZero:
                         return SadrSetZeroScale();
                 }
             }

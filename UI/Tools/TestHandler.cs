@@ -13,12 +13,12 @@ namespace UI.Tools
 
             if (brand == ScaleBrandTypes.Sadr)
             {
-                if (command == Command.TestConnect)
+                if (command == Command.CheckConnectivity)
                 {
                     SadrScaleConnectivity(data.ToString());
                 }
 
-                else if (command == Command.TestGetWeight)
+                else if (command == Command.GetWeight)
                 {
                     SadrScaleGetWeight(data.ToString());
                 }
