@@ -22,21 +22,21 @@ namespace UI
         {
             bool isConfigured = false;
             LoadSettings();
-            Microsoft.Win32.RegistryKey hklm = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.CurrentUser, Microsoft.Win32.RegistryView.Registry64);
-            Microsoft.Win32.RegistryKey myAppRegKey = hklm.OpenSubKey("Software\\TelvaLinInteface\\Config", true);
+            Microsoft.Win32.RegistryKey currentUserKey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.CurrentUser, Microsoft.Win32.RegistryView.Registry64);
+            Microsoft.Win32.RegistryKey myAppRegKey = currentUserKey.OpenSubKey("Software\\TelvaLinInteface\\Config", true);
 
             if (myAppRegKey == null)
             {
-                myAppRegKey = hklm.CreateSubKey("Software\\TelvaLinInteface\\Config");
+                myAppRegKey = currentUserKey.CreateSubKey("Software\\TelvaLinInteface\\Config");
 
               
 
-                string FolderPath = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + "\\" + Process.GetCurrentProcess().ProcessName + ".exe";
+                string ExecutablePath = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + "\\" + Process.GetCurrentProcess().ProcessName + ".exe";
 
                 string ValueName = "TelvalinTools";
 
                 RegistryKey RegKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                RegKey.SetValue(ValueName, FolderPath);
+                RegKey.SetValue(ValueName, ExecutablePath);
                 RegKey.Close();
 
                 isConfigured = true;
@@ -115,7 +115,7 @@ namespace UI
             }
 
             myAppRegKey.Close();
-            hklm.Close();
+            currentUserKey.Close();
 
 
             string registryPath = @"Software\Microsoft\Internet Explorer\PageSetup";
@@ -213,8 +213,8 @@ namespace UI
             pageSetupRegistryKey.Close();
 
 
-            Microsoft.Win32.RegistryKey hklm = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.CurrentUser, Microsoft.Win32.RegistryView.Registry64); ;
-            Microsoft.Win32.RegistryKey myAppRegKey = hklm.OpenSubKey("Software\\TelvaLinInteface\\Config", true);
+            Microsoft.Win32.RegistryKey currentUserKey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.CurrentUser, Microsoft.Win32.RegistryView.Registry64);
+            Microsoft.Win32.RegistryKey myAppRegKey = currentUserKey.OpenSubKey("Software\\TelvaLinInteface\\Config", true);
 
             if (myAppRegKey != null)
             {
@@ -228,7 +228,7 @@ namespace UI
                 myAppRegKey.SetValue("ScaleType", this.ScaleType_ComboBox.Text);
                 myAppRegKey.Close();
             }
-            hklm.Close();
+            currentUserKey.Close();
 
         }
 
