@@ -187,15 +187,10 @@ namespace UI
 
             string registryPath = @"Software\Microsoft\Internet Explorer\PageSetup";
             bool isWritable = true;
-            string footerKeyName = "footer";
-            object footerValue = "";
-
-            string HeaderKeyName = "header";
-            object headerValue = "";
 
             RegistryKey pageSetupRegistryKey = Registry.CurrentUser.CreateSubKey(registryPath, isWritable);
-            pageSetupRegistryKey.SetValue(footerKeyName, footerValue);
-            pageSetupRegistryKey.SetValue(HeaderKeyName, headerValue);
+            pageSetupRegistryKey.SetValue("footer", "");
+            pageSetupRegistryKey.SetValue("header", "");
             pageSetupRegistryKey.Close();
 
         }

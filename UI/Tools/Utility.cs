@@ -17,8 +17,7 @@ namespace UI.Tools
 
         public static string[] getSerialPorts()
         {
-            string[] ports = SerialPort.GetPortNames();
-            return ports;
+            return SerialPort.GetPortNames();
         }
     }
 }

@@ -34,7 +34,7 @@ namespace UI.Tools.WebSocket.Channels
                 printer.Start();
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 Send("Error");
                 return;
@@ -73,7 +73,7 @@ namespace UI.Tools.WebSocket.Channels
                 }
                 Send("Printed");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 Send("error");
             }

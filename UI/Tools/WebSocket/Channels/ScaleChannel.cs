@@ -133,7 +133,7 @@ namespace UI.Tools.WebSocket.Channels
                 _IsThreadStarted = false;
                 Send("Thread Stopped");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 if (State == WebSocketState.Open)
                 {
