@@ -72,7 +72,7 @@ namespace UI.Tools
             catch (System.InvalidOperationException e) when (e.InnerException is SocketException ex)
             {
                 IsListenning = false;
-                if (ex.ErrorCode == 10048)
+                if (ex.SocketErrorCode == SocketError.AddressAlreadyInUse)
                 {
                     MessageBox.Show(".پورت مورد نظر اشغال میباشد", "خطا", MessageBoxButtons.OK,
                                     MessageBoxIcon.Error);

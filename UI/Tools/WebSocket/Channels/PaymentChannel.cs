@@ -1,3 +1,4 @@
+using Hardware.Const;
 using Intek.PcPosLibrary;
 using System.Collections.Generic;
 using System;
@@ -88,16 +89,16 @@ namespace UI.Tools.WebSocket.Channels
 
             switch (pCPOSResponse.RS)
             {
-                case "12": response.description = "تراکنش نامعتبر است"; break;
-                case "50": response.description = "عدم برقراری ارتباط با مرکز"; break;
-                case "54": response.description = "تاریخ انقضای کارت سپری شده است"; break;
-                case "51": response.description = "موجودی کافی نمی باشد"; break;
-                case "55": response.description = "رمز کارت اشتباه است"; break;
-                case "56": response.description = "کارت نامعتبر است"; break;
-                case "58": response.description = " پایانه غیر مجاز است"; break;
-                case "61": response.description = "مبلغ تراکنش بیش از حد مجاز می باشد"; break;
-                case "65": response.description = " تعداد دفعات ورود رمز غلط بیش از حد مجاز است"; break;
-                case "99": response.description = "لغو درخواست"; break;
+                case Constants.PardakhtNovin_InvalidTransaction_ResponseCode: response.description = Constants.PardakhtNovin_InvalidTransaction; break;
+                case Constants.PardakhtNovin_LackOfCommunicationWithServer_ResponseCode: response.description = Constants.PardakhtNovin_LackOfCommunicationWithServer; break;
+                case Constants.PardakhtNovin_CardExpired_ResponseCode: response.description = Constants.PardakhtNovin_CardExpired; break;
+                case Constants.PardakhtNovin_InsufficientBalance_ResponseCode: response.description = Constants.PardakhtNovin_InsufficientBalance; break;
+                case Constants.PardakhtNovin_InvalidPIN_ResponseCode: response.description = Constants.PardakhtNovin_InvalidPIN; break;
+                case Constants.PardakhtNovin_InvalidCard_ResponseCode: response.description = Constants.PardakhtNovin_InvalidCard; break;
+                case Constants.PardakhtNovin_TerminalTransactionNotPermitted_ResponseCode: response.description = Constants.PardakhtNovin_TerminalTransactionNotPermitted; break;
+                case Constants.PardakhtNovin_ExceedsWithdrawalAmountLimit_ResponseCode: response.description = Constants.PardakhtNovin_ExceedsWithdrawalAmountLimit; break;
+                case Constants.PardakhtNovin_AllowablePINTriesExceeded_ResponseCode: response.description = Constants.PardakhtNovin_AllowablePINTriesExceeded; break;
+                case Constants.PardakhtNovin_CancellationRequest_ResponseCode: response.description = Constants.PardakhtNovin_CancellationRequest; break;
                 default: response.description = ""; break;
             }
 
